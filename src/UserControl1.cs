@@ -6,6 +6,13 @@ namespace Ch12_HandleDefaultProperties
 
 	public partial class UserControl1 : System.Windows.Forms.UserControl
 	{
+    private System.ComponentModel.Container components = null;
+    private Color myBackColor = Control.DefaultBackColor;
+
+    public UserControl1()
+    {
+			InitializeComponent();
+    }
 
     protected override void Dispose(bool disposing)
     {
@@ -21,6 +28,9 @@ namespace Ch12_HandleDefaultProperties
     {
 			this.Name = "UserControl1";
 			this.Size = new System.Drawing.Size(192, 120);
+			this.Load += new System.EventHandler(this.UserControl1_Load);
+			this.EnabledChanged += new System.EventHandler(this.UserControl1_EnabledChanged);
+			this.Paint += new System.Windows.Forms.PaintEventHandler(this.UserControl1_Paint);
     }
 
     private void UserControl1_Load(
