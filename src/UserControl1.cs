@@ -67,11 +67,9 @@ namespace Ch12_HandleDefaultProperties
 			object sender, 
 			System.Windows.Forms.PaintEventArgs e)
     {
-	  	// The gradient spans the clip rectangle, not the whole control, so it starts black at the
-	  	// top of each repainted region.
 	  	System.Drawing.Drawing2D.LinearGradientBrush gBrush = 
 				new System.Drawing.Drawing2D.LinearGradientBrush(
-				e.ClipRectangle,
+				this.ClientRectangle,
 				Color.Black, myBackColor, 
 				System.Drawing.Drawing2D.LinearGradientMode.Vertical);
 			e.Graphics.FillRectangle(gBrush, e.ClipRectangle);

@@ -1,6 +1,17 @@
 using System;
 using System.Drawing;
+using System.Windows.Forms;
 using Ch12_HandleDefaultProperties;
+
+class PartPainted : UserControl1
+{
+	public Color RowColor(Rectangle part, int row)
+	{
+		var bmp = new Bitmap(Width, Height);
+		using (var g = Graphics.FromImage(bmp)) OnPaint(new PaintEventArgs(g, part));
+		return bmp.GetPixel(5, row);
+	}
+}
 
 static class Tests
 {
@@ -30,6 +41,9 @@ static class Tests
 
 		c.Enabled = false;
 		Check("turns itself back on when disabled", c.Enabled);
+
+		var p = new PartPainted { BackColor = Color.FromArgb(0, 128, 255) };
+		Check("a lower part repaints as in the whole", p.RowColor(p.ClientRectangle, 60) == p.RowColor(new Rectangle(0, 60, 192, 60), 60));
 
 		Console.WriteLine(passed + " passed, " + failed + " failed");
 		return failed;
