@@ -73,6 +73,7 @@ namespace Ch12_HandleDefaultProperties
 				Color.Black, myBackColor, 
 				System.Drawing.Drawing2D.LinearGradientMode.Vertical);
 			e.Graphics.FillRectangle(gBrush, e.ClipRectangle);
+			gBrush.Dispose();
     }
 
 	}
