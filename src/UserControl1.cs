@@ -41,11 +41,10 @@ namespace Ch12_HandleDefaultProperties
     private void UserControl1_EnabledChanged(
 			object sender, System.EventArgs e)
     {
-			const bool ENABLED = true;
 			// Setting Enabled raises EnabledChanged again. This check stops that second call,
 			// because by then Enabled is true.
 			if ( !this.Enabled )
-				this.Enabled = ENABLED;
+				this.Enabled = true;
     }
 
     public override Color BackColor
